@@ -1,0 +1,311 @@
+using Newtonsoft.Json.Linq;
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows;
+
+namespace App
+{
+    public sealed partial class ClipboardMonitor : IClipboardHost, IPageViewModel
+    {
+        public void SyncAccountData()
+        {
+            // Each check shows its own message and stops, so nothing is removed or saved unless
+            // the user is signed in, enough groups pass IsTemporary and the user confirms.
+            if ((DialogService.IsLogin ? 1 : 0) == NumericLiterals.Get(3336))
+            {
+                DialogService.Show("", ResourceStrings.Get(8604), null, DialogOptions.OK);
+            }
+            else if (Groups.Count(IsTemporary) < NumericLiterals.Get(3340))
+            {
+                DialogService.Show("", ResourceStrings.Get(10757), null, DialogOptions.OK);
+            }
+            else
+            {
+                DialogService.Ask("", ResourceStrings.Get(6457), null, DialogOptions.OK);
+                // Confirmed is read right after Ask, so Ask must set it before it returns.
+                if (DialogService.Confirmed)
+                {
+                    try
+                    {
+                        // Walk backwards so RemoveAt does not shift the indexes still to be
+                        // visited; a forward loop would skip the item after each removal.
+                        int n = Groups.Count - 1;
+                        int p;
+                        while (n >= 0)
+                        {
+                            // Unselected groups are dropped from the live collection, not just
+                            // skipped, so after a save only the chosen groups remain in the view
+                            // as well.
+                            if ((Groups[n].Selected ? 1 : 0) != NumericLiterals.Get(3348))
+                            {
+                                // GroupCount is lowered once per removed group to stay in step
+                                // with Groups.
+                                p = GroupCount;
+                                GroupCount = p - 1;
+                                Groups.RemoveAt(n);
+                            }
+                            n--;
+                        }
+
+                        // The stored data is rebuilt from scratch on every save, so groups removed
+                        // above disappear from the saved JSON too.
+                        ScriptStore.Data = new JObject();
+                        for (int r = 0; r < Groups.Count; r++)
+                        {
+                            MacroGroup s = Groups[r];
+                            // Ids are renumbered from 1 in list order, so they stay contiguous
+                            // after removals; three kept groups get ids 1, 2 and 3 whatever they
+                            // were before.
+                            s.Id = r + 1;
+                            JObject t = new JObject();
+                            t.Add(ResourceStrings.Get(4821), s.Id);
+                            t.Add(ResourceStrings.Get(4832), s.Type);
+                            t.Add(ResourceStrings.Get(4851), s.Name);
+                            JArray u = new JArray();
+                            // Only one step list is written per group, chosen by Type; a group
+                            // whose Type matches none of the three branches is saved with an empty
+                            // step array.
+                            if (s.Type == ResourceStrings.Get(6494))
+                            {
+                                foreach (KeyStep x in s.MouseSteps)
+                                {
+                                    JObject y = new JObject();
+                                    y.Add(ResourceStrings.Get(6509), x.Key);
+                                    y.Add(ResourceStrings.Get(6530), x.State);
+                                    y.Add(ResourceStrings.Get(6547), x.Delay);
+                                    y.Add(ResourceStrings.Get(6572), x.Count);
+                                    u.Add(y);
+                                }
+                            }
+                            else if (s.Type == ResourceStrings.Get(4806))
+                            {
+                                foreach (ClickStep ab in s.Delays)
+                                {
+                                    JObject ac = new JObject();
+                                    ac.Add(ResourceStrings.Get(4866), ab.Button);
+                                    ac.Add(ResourceStrings.Get(4885), ab.Action);
+                                    ac.Add(ResourceStrings.Get(4904), ab.X);
+                                    ac.Add(ResourceStrings.Get(4923), ab.Y);
+                                    ac.Add(ResourceStrings.Get(4942), ab.Delay);
+                                    u.Add(ac);
+                                }
+                            }
+                            else if (s.Type == ResourceStrings.Get(9353))
+                            {
+                                foreach (RecordedInput af in s.Keys)
+                                {
+                                    JObject ag = new JObject();
+                                    ag.Add(ResourceStrings.Get(9368), af.Type);
+                                    ag.Add(ResourceStrings.Get(9399), af.Data);
+                                    ag.Add(ResourceStrings.Get(9430), af.Delay);
+                                    ag.Add(ResourceStrings.Get(9451), af.Note);
+                                    u.Add(ag);
+                                }
+                            }
+                            // The step array is added even when it is empty, so every saved group
+                            // carries the same set of fields.
+                            t.Add(ResourceStrings.Get(4957), u);
+                            JObject em = ScriptStore.Data;
+                            p = s.Id;
+                            // Each group is keyed by its new id as text, so the keys are unique
+                            // within one save and Add cannot meet a duplicate.
+                            em.Add(new JProperty(p.ToString(), t));
+                        }
+                        // Any failure while building or saving shows one message; groups already
+                        // removed from the list stay removed.
+                        ScriptStore.Save();
+                    }
+                    catch (Exception)
+                    {
+                        DialogService.Show("", ResourceStrings.Get(10792), null, DialogOptions.OK);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Changes raise Set, while userName and ver raise Notify instead.
+        /// </summary>
+        public string userId
+        {
+            get { return userIdValue; }
+            set
+            {
+                userIdValue = value;
+                Set("userId");
+            }
+        }
+        public string userPwd
+        {
+            get { return userPwdValue; }
+            set
+            {
+                userPwdValue = value;
+                Set("userPwd");
+            }
+        }
+        public string userName
+        {
+            get { return userNameValue; }
+            set
+            {
+                userNameValue = value;
+                Notify("userName");
+            }
+        }
+        /// <summary>
+        /// This property keeps no field of its own; it reads and writes DialogService.IsLogin, so
+        /// every view of the sign-in state sees the same value.
+        /// </summary>
+        public bool isLogin
+        {
+            get { return DialogService.IsLogin; }
+            set
+            {
+                DialogService.IsLogin = value;
+                Set("isLogin");
+            }
+        }
+
+      
+        private void LaunchClient()
+        {
+            if ((UserData.Check(CurrentItem) ? 1 : 0) == NumericLiterals.Get(3396))
+            {
+                // RegisterHotKeys runs on the UI thread through the dispatcher, and Accepted is
+                // read only after it returns, so the client starts only when that step accepted.
+                Application.Current.Dispatcher.Invoke(new Action(RegisterHotKeys));
+                if (DialogService.Accepted)
+                {
+                    try
+                    {
+                        // The template gets four values in a fixed order: key, ID, session id,
+                        // then token ID, as placeholders 0 to 3.
+                        string template = ResourceStrings.Get(4041);
+                        object[] args = new object[4];
+                        args[0] = UserData.Key;
+                        args[1] = UserData.ID;
+                        args[2] = DialogService.SessionId;
+                        args[3] = UserData.TokenID;
+                        string argText = string.Format(template, args);
+
+                        // The client path is built from the current working directory, not the
+                        // assembly folder, so it depends on where the process was started.
+                        Process wnd = Process.Start(Path.Combine(Directory.GetCurrentDirectory(), ResourceStrings.Get(4072)), argText);
+                        // Help is shown only after Process.Start returns without throwing, because
+                        // a failed start jumps to the catch.
+                        Application.Current.Dispatcher.Invoke(new Action(ShowHelp));
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+            }
+        }
+
+
+
+        public string ver
+        {
+            get { return verValue; }
+            set
+            {
+                verValue = value;
+                Notify("ver");
+            }
+        }
+
+
+
+
+        public void ResetState()
+        {
+       
+        }
+
+
+
+
+
+
+        public bool AutoHide
+        {
+            get { return autoHideFlag; }
+            set
+            {
+                autoHideFlag = value;
+                Set("AutoHide");
+            }
+        }
+        public bool M_Play
+        {
+            get { return mPlayFlag; }
+            set
+            {
+                mPlayFlag = value;
+                Set("M_Play");
+            }
+        }
+        public bool M_Pause
+        {
+            get { return mPauseFlag; }
+            set
+            {
+                mPauseFlag = value;
+                Set("M_Pause");
+            }
+        }
+        public bool TextInput
+        {
+            get { return textInputFlag; }
+            set
+            {
+                textInputFlag = value;
+                Set("TextInput");
+            }
+        }
+
+        /// <summary>
+        /// StartSafely and RetryStart do the same thing: a failure in LS_Click shows a message and
+        /// does not propagate to the caller.
+        /// </summary>
+        private void StartSafely()
+        {
+            try { 
+                LS_Click(); 
+            } catch (Exception) { DialogService.Show("", ResourceStrings.Get(10903), null, DialogOptions.OK); }
+        }
+		private void RetryStart()
+		{
+			try { 
+				LS_Click(); 
+			} catch (Exception) { DialogService.Show("", ResourceStrings.Get(10903), null, DialogOptions.OK); }
+		}
+		private void OnRefreshClicked(object e) => ExportKeys();
+        private void OnSaveClicked(object e) => RestoreWindowState();
+        /// <summary>
+        /// The command parameter is passed straight on to OnLoaded.
+        /// </summary>
+        private void OnSettingsChanged(object e) => OnLoaded(e);
+        private void ClearCaches()
+        {
+            EmptyHandler();
+        }
+        private void OnPlayClicked(object e) => ToggleWindowState();
+        private void OnPauseClicked(object e) => PauseProc();
+        private void OnStopClicked(object e) => StopProc();
+        private void OnNextClicked(object e) => NextProc();
+        private void OnPrevClicked(object e) => PrevProc();
+        private void OnVolumeChanged(object e) => VolumeProc();
+        private void OnSeekChanged(object e) => SeekProc();
+        private void OnMuteClicked(object e) => MuteProc();
+        private void OnFullscreenClicked(object e) => FullscreenProc();
+        private void OnExitClicked(object e) => ExitProc();
+        private void OnTextSubmitted(object e) => TextSubmitProc();
+        private void OnSyncRequested(object e) => SyncAccountData();
+        private void OnLogoutClicked(object e) => LogoutProc();
+        private void OnHelpClicked(object e) => HelpProc();
+    }
+}

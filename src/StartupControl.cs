@@ -1,0 +1,17 @@
+namespace App
+{
+    using System.Windows;
+    using System.Windows.Controls;
+
+    /// <summary>
+    /// StartupControl.xaml 的交互逻辑
+    /// </summary>
+    public sealed partial class StartupControl : UserControl
+    {
+        public StartupControl()
+        {
+            // The layout is built through a proxy; the constructor does nothing else.
+            StartupInitializeProxy.Call(this);
+        }
+    }
+}
