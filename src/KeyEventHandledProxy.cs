@@ -1,0 +1,9 @@
+using System.Windows.Input;
+
+namespace App
+{
+    internal static class KeyEventHandledProxy
+    {
+        public static void CallInstance(KeyEventArgs e, bool value) => e.Handled = value;
+    }
+}

@@ -1,0 +1,7 @@
+namespace App
+{
+    internal static class NumberEntryInitializeProxy
+    {
+        public static void Call(NumberEntryControl c) => c.InitializeComponent();
+    }
+}

@@ -1,0 +1,7 @@
+namespace App
+{
+    internal static class StartupInitializeProxy
+    {
+        public static void Call(StartupControl c) => c.InitializeComponent();
+    }
+}
