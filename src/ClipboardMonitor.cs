@@ -35,15 +35,15 @@ namespace App
                         int p;
                         while (n >= 0)
                         {
-                            // Unselected groups are dropped from the live collection, not just
-                            // skipped, so after a save only the chosen groups remain in the view
-                            // as well.
-                            if ((Groups[n].Selected ? 1 : 0) != NumericLiterals.Get(3348))
+                            // Checked groups are dropped from the live collection, not just
+                            // skipped, so after a save only the unchecked groups remain in the
+                            // view, and they are what is saved.
+                            if ((Groups[n].Checked ? 1 : 0) != NumericLiterals.Get(3348))
                             {
-                                // GroupCount is lowered once per removed group to stay in step
+                                // ListCount is lowered once per removed group to stay in step
                                 // with Groups.
-                                p = GroupCount;
-                                GroupCount = p - 1;
+                                p = ListCount;
+                                ListCount = p - 1;
                                 Groups.RemoveAt(n);
                             }
                             n--;
@@ -58,49 +58,49 @@ namespace App
                             // Ids are renumbered from 1 in list order, so they stay contiguous
                             // after removals; three kept groups get ids 1, 2 and 3 whatever they
                             // were before.
-                            s.Id = r + 1;
+                            s.Index = r + 1;
                             JObject t = new JObject();
-                            t.Add(ResourceStrings.Get(4821), s.Id);
-                            t.Add(ResourceStrings.Get(4832), s.Type);
-                            t.Add(ResourceStrings.Get(4851), s.Name);
+                            t.Add(ResourceStrings.Get(4821), s.Index);
+                            t.Add(ResourceStrings.Get(4832), s.MacPropoty);
+                            t.Add(ResourceStrings.Get(4851), s.MacName);
                             JArray u = new JArray();
                             // Only one step list is written per group, chosen by Type; a group
                             // whose Type matches none of the three branches is saved with an empty
                             // step array.
-                            if (s.Type == ResourceStrings.Get(6494))
+                            if (s.MacPropoty == ResourceStrings.Get(6494))
                             {
                                 foreach (KeyStep x in s.MouseSteps)
                                 {
                                     JObject y = new JObject();
-                                    y.Add(ResourceStrings.Get(6509), x.Key);
-                                    y.Add(ResourceStrings.Get(6530), x.State);
-                                    y.Add(ResourceStrings.Get(6547), x.Delay);
-                                    y.Add(ResourceStrings.Get(6572), x.Count);
+                                    y.Add(ResourceStrings.Get(6509), x.Keysetname);
+                                    y.Add(ResourceStrings.Get(6530), x.KeyPress);
+                                    y.Add(ResourceStrings.Get(6547), x.DelayTimeSet);
+                                    y.Add(ResourceStrings.Get(6572), x.KeyCode);
                                     u.Add(y);
                                 }
                             }
-                            else if (s.Type == ResourceStrings.Get(4806))
+                            else if (s.MacPropoty == ResourceStrings.Get(4806))
                             {
                                 foreach (ClickStep ab in s.Delays)
                                 {
                                     JObject ac = new JObject();
-                                    ac.Add(ResourceStrings.Get(4866), ab.Button);
-                                    ac.Add(ResourceStrings.Get(4885), ab.Action);
-                                    ac.Add(ResourceStrings.Get(4904), ab.X);
-                                    ac.Add(ResourceStrings.Get(4923), ab.Y);
-                                    ac.Add(ResourceStrings.Get(4942), ab.Delay);
+                                    ac.Add(ResourceStrings.Get(4866), ab.ClickCode);
+                                    ac.Add(ResourceStrings.Get(4885), ab.Keyname);
+                                    ac.Add(ResourceStrings.Get(4904), ab.InputXtox);
+                                    ac.Add(ResourceStrings.Get(4923), ab.InputYtoy);
+                                    ac.Add(ResourceStrings.Get(4942), ab.OrderIdxs);
                                     u.Add(ac);
                                 }
                             }
-                            else if (s.Type == ResourceStrings.Get(9353))
+                            else if (s.MacPropoty == ResourceStrings.Get(9353))
                             {
                                 foreach (RecordedInput af in s.Keys)
                                 {
                                     JObject ag = new JObject();
-                                    ag.Add(ResourceStrings.Get(9368), af.Type);
-                                    ag.Add(ResourceStrings.Get(9399), af.Data);
-                                    ag.Add(ResourceStrings.Get(9430), af.Delay);
-                                    ag.Add(ResourceStrings.Get(9451), af.Note);
+                                    ag.Add(ResourceStrings.Get(9368), af.ClickState);
+                                    ag.Add(ResourceStrings.Get(9399), af.RecordKeyboardPress);
+                                    ag.Add(ResourceStrings.Get(9430), af.RecordXLocation);
+                                    ag.Add(ResourceStrings.Get(9451), af.RecordYLocation);
                                     u.Add(ag);
                                 }
                             }
@@ -108,7 +108,7 @@ namespace App
                             // carries the same set of fields.
                             t.Add(ResourceStrings.Get(4957), u);
                             JObject em = ScriptStore.Data;
-                            p = s.Id;
+                            p = s.Index;
                             // Each group is keyed by its new id as text, so the keys are unique
                             // within one save and Add cannot meet a duplicate.
                             em.Add(new JProperty(p.ToString(), t));
@@ -172,7 +172,7 @@ namespace App
       
         private void LaunchClient()
         {
-            if ((UserData.Check(CurrentItem) ? 1 : 0) == NumericLiterals.Get(3396))
+            if ((UserData.Check(_SelectedSaveItem) ? 1 : 0) == NumericLiterals.Get(3396))
             {
                 // RegisterHotKeys runs on the UI thread through the dispatcher, and Accepted is
                 // read only after it returns, so the client starts only when that step accepted.
@@ -222,7 +222,8 @@ namespace App
 
         public void ResetState()
         {
-       
+            Groups.Clear();
+            ListCount = 0;
         }
 
 

@@ -37,7 +37,7 @@ namespace App
             // Any nonzero flag counts as true.
             if ((byte)showWarning != 0)
             {
-                DialogService.Show("", ResourceStrings.GetString(2877), null, DialogOptions.Ok);
+                DialogService.Show("", ResourceStrings.GetString(2877), null, DialogOptions.OK);
                 // Setting Handled in the preview event stops the TextBox from receiving the key.
                 KeyEventHandledProxy.CallInstance(e, NumericLiterals.GetValue(700) != 0);
             }
