@@ -10,7 +10,7 @@ namespace App.Tests
         [Fact]
         public void SaveWritesDataThatReadsBackEqual()
         {
-            JObject data = new JObject { ["1"] = new JObject { ["name"] = "A", ["steps"] = new JArray(new JObject { ["x"] = "10" }) } };
+            JObject data = new JObject { ["1"] = new JObject { ["name"] = Guid.NewGuid().ToString(), ["steps"] = new JArray(new JObject { ["x"] = "10" }) } };
             ScriptStore.Data = data;
 
             ScriptStore.Save();
