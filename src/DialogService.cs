@@ -53,22 +53,19 @@ namespace App
 
         public static void Show(string title, string message, Window owner, DialogOptions options)
         {
-            if (owner == null)
-            {
-                MessageBox.Show(message, title, MessageBoxButton.OK);
-            }
-            else
-            {
-                MessageBox.Show(owner, message, title, MessageBoxButton.OK);
-            }
+            Box(title, message, owner, MessageBoxButton.OK);
         }
 
         public static void Ask(string title, string message, Window owner, DialogOptions options)
         {
-            MessageBoxResult result = owner == null
-                ? MessageBox.Show(message, title, MessageBoxButton.OKCancel)
-                : MessageBox.Show(owner, message, title, MessageBoxButton.OKCancel);
-            Confirmed = result == MessageBoxResult.OK;
+            Confirmed = Box(title, message, owner, MessageBoxButton.OKCancel) == MessageBoxResult.OK;
+        }
+
+        private static MessageBoxResult Box(string title, string message, Window owner, MessageBoxButton buttons)
+        {
+            return owner == null
+                ? MessageBox.Show(message, title, buttons)
+                : MessageBox.Show(owner, message, title, buttons);
         }
 
         /// <summary>
