@@ -99,7 +99,7 @@ namespace App
                     {
                         for (int j = 4; j < num2; j++)
                         {
-                            iLGenerator.Emit(OpCodes.Ldarg_S, j);
+                            iLGenerator.Emit(OpCodes.Ldarg_S, (byte)j);
                         }
                     }
                     // Newobj allocates the object and runs the constructor with the pushed

@@ -101,7 +101,7 @@ namespace App
                     {
                         for (int j = 4; j < num2; j++)
                         {
-                            iLGenerator.Emit(OpCodes.Ldarg_S, j);
+                            iLGenerator.Emit(OpCodes.Ldarg_S, (byte)j);
                         }
                     }
                     // Call, not Callvirt, is emitted, so the exact resolved method runs with no
