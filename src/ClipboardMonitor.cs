@@ -194,12 +194,14 @@ namespace App
                         // The client path is built from the current working directory, not the
                         // assembly folder, so it depends on where the process was started.
                         Process wnd = Process.Start(Path.Combine(Directory.GetCurrentDirectory(), ResourceStrings.Get(4072)), argText);
+                        wnd?.Dispose();
                         // Help is shown only after Process.Start returns without throwing, because
                         // a failed start jumps to the catch.
                         Application.Current.Dispatcher.Invoke(new Action(ShowHelp));
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        DialogService.Show("", ex.Message, null, DialogOptions.OK);
                     }
                 }
             }
