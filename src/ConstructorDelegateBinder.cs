@@ -20,7 +20,7 @@ namespace App
         /// </summary>
         static ConstructorDelegateBinder()
         {
-            if (Type.GetTypeFromHandle(ModuleTypeProxy.GetHandle()) != null)
+            if (Type.GetTypeFromHandle(typeof(ConstructorDelegateBinder).TypeHandle) != null)
             {
                 ConstructorDelegateBinder.moduleHandle = Assembly.GetExecutingAssembly().GetModules()[0].ModuleHandle;
             }
@@ -44,12 +44,12 @@ namespace App
                 if (declaringTypeToken != 16777215)
                 {
                     MethodBase methodFromHandle = MethodBase.GetMethodFromHandle(moduleHandle.ResolveMethodHandle(methodToken), moduleHandle.ResolveTypeHandle(declaringTypeToken));
-                    constructorInfo = ConstructorInfoCastProxy.Cast(methodFromHandle);
+                    constructorInfo = (ConstructorInfo)methodFromHandle;
                 }
                 else
                 {
                     MethodBase methodFromHandle2 = MethodBase.GetMethodFromHandle(moduleHandle.ResolveMethodHandle(methodToken));
-                    constructorInfo = ConstructorInfoCastProxy.Cast(methodFromHandle2);
+                    constructorInfo = (ConstructorInfo)methodFromHandle2;
                 }
             }
             catch (global::System.Exception)
@@ -61,14 +61,14 @@ namespace App
             // constructor.
             FieldInfo[] fields = type.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.GetField);
             int num = 0;
-            while (num < (int)FieldArrayLengthProxy.GetLength(fields))
+            while (num < fields.Length)
             {
                 FieldInfo fieldInfo = fields[num];
                 try
                 {
                     ParameterInfo[] parameters = constructorInfo.GetParameters();
-                    int num2 = (int)ParameterArrayLengthProxy.GetLength(parameters);
-                    Type[] array = TypeArrayProxy.Create(num2);
+                    int num2 = parameters.Length;
+                    Type[] array = new Type[num2];
                     for (int i = 0; i < num2; i++)
                     {
                         array[i] = parameters[i].ParameterType;

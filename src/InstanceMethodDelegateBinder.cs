@@ -20,7 +20,7 @@ namespace App
         /// </summary>
         static InstanceMethodDelegateBinder()
         {
-            if (Type.GetTypeFromHandle(ModuleTypeProxy.GetHandle()) != null)
+            if (Type.GetTypeFromHandle(typeof(InstanceMethodDelegateBinder).TypeHandle) != null)
             {
                 InstanceMethodDelegateBinder.moduleHandle = Assembly.GetExecutingAssembly().GetModules()[0].ModuleHandle;
             }
@@ -44,12 +44,12 @@ namespace App
                 if (declaringTypeToken != 16777215)
                 {
                     MethodBase methodFromHandle = MethodBase.GetMethodFromHandle(moduleHandle.ResolveMethodHandle(methodToken), moduleHandle.ResolveTypeHandle(declaringTypeToken));
-                    constructorInfo = ConstructorInfoCastProxy.Cast(methodFromHandle);
+                    constructorInfo = (ConstructorInfo)methodFromHandle;
                 }
                 else
                 {
                     MethodBase methodFromHandle2 = MethodBase.GetMethodFromHandle(moduleHandle.ResolveMethodHandle(methodToken));
-                    constructorInfo = ConstructorInfoCastProxy.Cast(methodFromHandle2);
+                    constructorInfo = (ConstructorInfo)methodFromHandle2;
                 }
             }
             catch (global::System.Exception)
@@ -59,7 +59,7 @@ namespace App
             }
             FieldInfo[] fields = type.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.GetField);
             int num = 0;
-            while (num < (int)FieldArrayLengthProxy.GetLength(fields))
+            while (num < fields.Length)
             {
                 FieldInfo fieldInfo = fields[num];
                 try
@@ -67,8 +67,8 @@ namespace App
                     ParameterInfo[] parameters = constructorInfo.GetParameters();
                     // One extra slot is reserved for the receiver. For example, a method with two
                     // parameters gives a stub with three arguments.
-                    int num2 = (int)ParameterArrayLengthProxy.GetLength(parameters) + 1;
-                    Type[] array = TypeArrayProxy.Create(num2);
+                    int num2 = parameters.Length + 1;
+                    Type[] array = new Type[num2];
                     // The receiver is passed by reference, so a value-type instance is used in
                     // place rather than copied.
                     array[0] = constructorInfo.DeclaringType.MakeByRefType();

@@ -8,13 +8,9 @@ namespace App
     /// </summary>
     public sealed partial class NumberEntryControl : UserControl
     {
-        /// <summary>
-        /// The layout is built through a proxy rather than a direct InitializeComponent call; the
-        /// constructor does nothing else.
-        /// </summary>
         public NumberEntryControl()
         {
-            NumberEntryInitializeProxy.Call(this);
+            InitializeComponent();
         }
 
         /// <summary>
@@ -24,22 +20,22 @@ namespace App
         private void NumberTextBox_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
             int showWarning;
-            if ((NumericLiterals.GetValue(668) > (int)KeyEventKeyProxy.CallInstance(e) || (int)KeyEventKeyProxy.CallInstance(e) > NumericLiterals.GetValue(672)) && (NumericLiterals.GetValue(676) > (int)KeyEventKeyProxy.CallInstance(e) || (int)KeyEventKeyProxy.CallInstance(e) > NumericLiterals.GetValue(680)) && (int)KeyEventKeyProxy.CallInstance(e) != NumericLiterals.GetValue(684))
+            if ((NumericLiterals.GetValue(668) > (int)e.Key || (int)e.Key > NumericLiterals.GetValue(672)) && (NumericLiterals.GetValue(676) > (int)e.Key || (int)e.Key > NumericLiterals.GetValue(680)) && (int)e.Key != NumericLiterals.GetValue(684))
             {
                 // The flag is set only when this comparison matches; the key test alone does not
                 // decide it.
-                showWarning = ((int)KeyEventKeyProxy.CallInstance(e) == NumericLiterals.GetValue(688) ? 1 : 0) == NumericLiterals.GetValue(692) ? 1 : 0;
+                showWarning = ((int)e.Key == NumericLiterals.GetValue(688) ? 1 : 0) == NumericLiterals.GetValue(692) ? 1 : 0;
             }
             else
             {
                 showWarning = NumericLiterals.GetValue(696);
             }
             // Any nonzero flag counts as true.
-            if ((byte)showWarning != 0)
+            if (showWarning != 0)
             {
                 DialogService.Show("", ResourceStrings.GetString(2877), null, DialogOptions.OK);
                 // Setting Handled in the preview event stops the TextBox from receiving the key.
-                KeyEventHandledProxy.CallInstance(e, NumericLiterals.GetValue(700) != 0);
+                e.Handled = NumericLiterals.GetValue(700) != 0;
             }
         }
     }

@@ -10,8 +10,7 @@ namespace App
     {
         public StartupControl()
         {
-            // The layout is built through a proxy; the constructor does nothing else.
-            StartupInitializeProxy.Call(this);
+            InitializeComponent();
         }
     }
 }

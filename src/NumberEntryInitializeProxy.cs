@@ -1,7 +1,0 @@
-namespace App
-{
-    internal static class NumberEntryInitializeProxy
-    {
-        public static void Call(NumberEntryControl c) => c.InitializeComponent();
-    }
-}

@@ -1,7 +1,0 @@
-namespace App
-{
-    internal static class StartupInitializeProxy
-    {
-        public static void Call(StartupControl c) => c.InitializeComponent();
-    }
-}
