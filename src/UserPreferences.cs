@@ -79,7 +79,7 @@ namespace App
                 // Each announcement pairs a resource-string key with a value taken from this
                 // instance. Changing which key a property sends under also changes which listeners
                 // respond to it.
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(972), SingletonHolder08.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(972), this.AutoHideCode);
             }
         }
 
@@ -89,7 +89,7 @@ namespace App
             set
             {
                 this.name1 = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1004), Name1Binding.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1004), this.Name1);
             }
         }
 
@@ -99,7 +99,7 @@ namespace App
             set
             {
                 this.name2 = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1036), Name2Binding.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1036), this.Name2);
             }
         }
 
@@ -109,7 +109,7 @@ namespace App
             set
             {
                 this.name3 = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1047), SingletonHolder16.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1047), this.Name3);
             }
         }
 
@@ -119,7 +119,7 @@ namespace App
             set
             {
                 this.saveFlag = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1058), SaveFlagBinding.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1058), this.SaveFlag);
             }
         }
 
@@ -129,7 +129,7 @@ namespace App
             set
             {
                 this.clipBorderFlag = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1075), ClipBorderFlagBinding.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1075), this.ClipBorderFlag);
             }
         }
 
@@ -139,7 +139,7 @@ namespace App
             set
             {
                 this.savePath = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1104), SavePathBinding.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1104), this.SavePath);
             }
         }
 
@@ -153,7 +153,7 @@ namespace App
             set
             {
                 this.GuidValue = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(14277), GuidBinding.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(14277), this.Guid);
             }
         }
 
@@ -163,7 +163,7 @@ namespace App
             set
             {
                 this.loginIdSaveFlag = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1418), LoginIdSaveFlagBinding.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1418), this.LoginIDSaveFlag);
                 // This is the only setter that also raises a property-changed notification, under
                 // the same key it sends through SettingsNotifier. Bindings that depend on that
                 // notification stop updating if it is removed.
@@ -177,7 +177,7 @@ namespace App
             set
             {
                 this.autoLogin = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1449), AutoLoginBinding.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1449), this.AutoLogin);
             }
         }
 
@@ -195,7 +195,7 @@ namespace App
             set
             {
                 this.loginId = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1477), LoginIdBinding.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1477), this.LoginID);
             }
         }
 
@@ -208,7 +208,7 @@ namespace App
                 // Unlike the other setters, the password's announced value is passed through
                 // DialogService.Transform before it is sent, so listeners receive the transformed
                 // form rather than the raw field.
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1492), DialogService.Transform(SingletonHolder084.Get(this)));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1492), DialogService.Transform(this.LoginPassword));
             }
         }
 
@@ -218,7 +218,7 @@ namespace App
             set
             {
                 this.autoStart = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1121), AutoStartBinding.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1121), this.AutoStart);
             }
         }
 
@@ -228,7 +228,7 @@ namespace App
             set
             {
                 this.useHotKey = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1231), UseHotKeyBinding.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1231), this.UseHotKey);
             }
         }
 
@@ -242,7 +242,7 @@ namespace App
             set
             {
                 this.fullKey = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1250), FullKeyBinding.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1250), this.Fullkey);
             }
         }
 
@@ -252,7 +252,7 @@ namespace App
             set
             {
                 this.detailKey = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1274), DetailKeyBinding.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1274), this.Detailkey);
             }
         }
 
@@ -262,7 +262,7 @@ namespace App
             set
             {
                 this.areaKey = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1302), AreaKeyBinding.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1302), this.Areakey);
             }
         }
 
@@ -272,7 +272,7 @@ namespace App
             set
             {
                 this.windowKey = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1326), WindowKeyBinding.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1326), this.Windowkey);
             }
         }
 
@@ -282,7 +282,7 @@ namespace App
             set
             {
                 this.contentKey = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1354), ContentKeyBinding.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1354), this.Contentkey);
             }
         }
 
@@ -292,7 +292,7 @@ namespace App
             set
             {
                 this.colorCodeKey = value;
-                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1384), SingletonHolder06.Get(this));
+                SettingsNotifier.Send(DialogService.Instance, ResourceStrings.Get(1384), this.ColorCodekey);
             }
         }
     }
