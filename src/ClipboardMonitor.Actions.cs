@@ -131,13 +131,13 @@ namespace App
             }
         }
 
-        private void MuteProc() => ChangeHotKey(Hotkey_AutoHide, c => Hotkey_AutoHideCode = c, 2740);
+        private void SetAutoHideHotKey() => ChangeHotKey(Hotkey_AutoHide, c => Hotkey_AutoHideCode = c, 2740);
 
-        private void FullscreenProc() => ChangeHotKey(Hotkey_Playnstop, c => Hotkey_PlaynstopCode = c, 2748);
+        private void SetPlaynstopHotKey() => ChangeHotKey(Hotkey_Playnstop, c => Hotkey_PlaynstopCode = c, 2748);
 
-        private void ExitProc() => ChangeHotKey(Hotkey_Playstop, c => Hotkey_PlaystopCode = c, 2756);
+        private void SetPlaystopHotKey() => ChangeHotKey(Hotkey_Playstop, c => Hotkey_PlaystopCode = c, 2756);
 
-        private void TextSubmitProc() => ChangeHotKey(Hotkey_DataReset, c => Hotkey_DataResetCode = c, 2764);
+        private void SetDataResetHotKey() => ChangeHotKey(Hotkey_DataReset, c => Hotkey_DataResetCode = c, 2764);
 
         /// <summary>
         /// Adds an action to the end of the list and keeps ListCount in step.
@@ -150,11 +150,9 @@ namespace App
             return group;
         }
 
-        private void PrevProc() => StartBackgroundThread();
+        private void IncreaseRepeatCount() => RestoreCount = RestoreCount + 1;
 
-        private void VolumeProc() => RestoreCount = RestoreCount + 1;
-
-        private void SeekProc()
+        private void DecreaseRepeatCount()
         {
             if (RestoreCount > 0)
             {
@@ -162,9 +160,9 @@ namespace App
             }
         }
 
-        private void LogoutProc() => IsCheckedAllTargetkeyword = !IsCheckedAllTargetkeyword;
+        private void ToggleAllChecked() => IsCheckedAllTargetkeyword = !IsCheckedAllTargetkeyword;
 
-        private void HelpProc()
+        private void AddKeyAction()
         {
             int code = KeyCodeOf(Hotkey);
             if (code != 0)
@@ -176,7 +174,7 @@ namespace App
         /// <summary>
         /// The next left-button press anywhere on screen becomes a click action.
         /// </summary>
-        private void StopProc()
+        private void CaptureNextClick()
         {
             _clickProc = CaptureClick;
             _clickHook = SetWindowsHookEx(WH_MOUSE_LL, _clickProc, GetModuleHandle(null), 0);
@@ -195,7 +193,7 @@ namespace App
             return next;
         }
 
-        private void PauseProc()
+        private void AddTextAction()
         {
             if (!string.IsNullOrEmpty(CopyAndPasteCommand))
             {
@@ -206,7 +204,7 @@ namespace App
         /// <summary>
         /// Starts recording keys and mouse buttons; does nothing while recording.
         /// </summary>
-        private void OnSaveClicked2(object e)
+        private void OnRecordClicked(object e)
         {
             if (_recorded == null)
             {
@@ -244,7 +242,7 @@ namespace App
         /// <summary>
         /// Stops recording and adds what was recorded as one action.
         /// </summary>
-        private void OnClearClicked(object e)
+        private void OnStopRecordingClicked(object e)
         {
             if (_recorded != null)
             {
@@ -261,7 +259,7 @@ namespace App
         /// <summary>
         /// Undoes the last added action.
         /// </summary>
-        private void OnPageChanged(object e)
+        private void OnUndoClicked(object e)
         {
             if (Groups.Count > 0)
             {
@@ -270,9 +268,9 @@ namespace App
             }
         }
 
-        private void OnFolderChanged(object e) => MoveChecked(-1);
+        private void OnItemUpClicked(object e) => MoveChecked(-1);
 
-        private void OnExitRequested(object e) => MoveChecked(1);
+        private void OnItemDownClicked(object e) => MoveChecked(1);
 
         /// <summary>
         /// Moves each checked group one place up (-1) or down (1), then numbers the list from 1.
@@ -296,15 +294,15 @@ namespace App
             }
         }
 
-        private void OnLoadClicked(object e) => OptionBorder = Visibility.Collapsed;
+        private void OnHideOptionsClicked(object e) => OptionBorder = Visibility.Collapsed;
 
-        private void NextProc() => OptionBorder = Visibility.Visible;
+        private void ShowOptions() => OptionBorder = Visibility.Visible;
 
-        private bool IsTemporary(MacroGroup group) => group.Checked;
+        private bool IsChecked(MacroGroup group) => group.Checked;
 
         private void LS_Click() => new Thread(LaunchClient) { IsBackground = true }.Start();
 
-        private void ShowHelp() => ClipboardDelegates.Instance.HideWindow(null);
+        private void MinimizeWindow() => ClipboardDelegates.Instance.Minimize(null);
 
         private void ExportKeys() => ScriptStore.Save();
 

@@ -9,15 +9,15 @@ namespace App
 {
     public sealed partial class ClipboardMonitor : IClipboardHost, IPageViewModel
     {
-        public void SyncAccountData()
+        public void DeleteCheckedAndSave()
         {
             // Each check shows its own message and stops, so nothing is removed or saved unless
-            // the user is signed in, enough groups pass IsTemporary and the user confirms.
+            // the user is signed in, enough groups pass IsChecked and the user confirms.
             if ((DialogService.IsLogin ? 1 : 0) == NumericLiterals.Get(3336))
             {
                 DialogService.Show("", ResourceStrings.Get(8604), null, DialogOptions.OK);
             }
-            else if (Groups.Count(IsTemporary) < NumericLiterals.Get(3340))
+            else if (Groups.Count(IsChecked) < NumericLiterals.Get(3340))
             {
                 DialogService.Show("", ResourceStrings.Get(10757), null, DialogOptions.OK);
             }
@@ -195,9 +195,9 @@ namespace App
                         // assembly folder, so it depends on where the process was started.
                         Process wnd = Process.Start(Path.Combine(Directory.GetCurrentDirectory(), ResourceStrings.Get(4072)), argText);
                         wnd?.Dispose();
-                        // Help is shown only after Process.Start returns without throwing, because
-                        // a failed start jumps to the catch.
-                        Application.Current.Dispatcher.Invoke(new Action(ShowHelp));
+                        // The window is minimized only after Process.Start returns without throwing,
+                        // because a failed start jumps to the catch.
+                        Application.Current.Dispatcher.Invoke(new Action(MinimizeWindow));
                     }
                     catch (Exception ex)
                     {
@@ -286,29 +286,29 @@ namespace App
 				LS_Click(); 
 			} catch (Exception) { DialogService.Show("", ResourceStrings.Get(10903), null, DialogOptions.OK); }
 		}
-		private void OnRefreshClicked(object e) => ExportKeys();
-        private void OnSaveClicked(object e) => RestoreWindowState();
+		private void OnExportClicked(object e) => ExportKeys();
+        private void OnRestoreWindowClicked(object e) => RestoreWindowState();
         /// <summary>
         /// The command parameter is passed straight on to OnLoaded.
         /// </summary>
-        private void OnSettingsChanged(object e) => OnLoaded(e);
-        private void ClearCaches()
+        private void OnReloadClicked(object e) => OnLoaded(e);
+        private void RunPlayback()
         {
-            EmptyHandler();
+            PlayAll();
         }
-        private void OnPlayClicked(object e) => ToggleWindowState();
-        private void OnPauseClicked(object e) => PauseProc();
-        private void OnStopClicked(object e) => StopProc();
-        private void OnNextClicked(object e) => NextProc();
-        private void OnPrevClicked(object e) => PrevProc();
-        private void OnVolumeChanged(object e) => VolumeProc();
-        private void OnSeekChanged(object e) => SeekProc();
-        private void OnMuteClicked(object e) => MuteProc();
-        private void OnFullscreenClicked(object e) => FullscreenProc();
-        private void OnExitClicked(object e) => ExitProc();
-        private void OnTextSubmitted(object e) => TextSubmitProc();
-        private void OnSyncRequested(object e) => SyncAccountData();
-        private void OnLogoutClicked(object e) => LogoutProc();
-        private void OnHelpClicked(object e) => HelpProc();
+        private void OnToggleWindowClicked(object e) => ToggleWindowState();
+        private void OnAddTextClicked(object e) => AddTextAction();
+        private void OnAddClickClicked(object e) => CaptureNextClick();
+        private void OnShowOptionsClicked(object e) => ShowOptions();
+        private void OnPlayClicked(object e) => StartBackgroundThread();
+        private void OnPlusClicked(object e) => IncreaseRepeatCount();
+        private void OnMinusClicked(object e) => DecreaseRepeatCount();
+        private void OnSetAutoHideClicked(object e) => SetAutoHideHotKey();
+        private void OnSetPlaynstopClicked(object e) => SetPlaynstopHotKey();
+        private void OnSetPlaystopClicked(object e) => SetPlaystopHotKey();
+        private void OnSetDataResetClicked(object e) => SetDataResetHotKey();
+        private void OnDeleteCheckedClicked(object e) => DeleteCheckedAndSave();
+        private void OnCheckAllClicked(object e) => ToggleAllChecked();
+        private void OnAddKeyClicked(object e) => AddKeyAction();
     }
 }
