@@ -167,7 +167,7 @@ namespace App
             int code = KeyCodeOf(Hotkey);
             if (code != 0)
             {
-                AddGroup(ResourceStrings.Get(6494), Hotkey).MouseSteps.Add(new KeyStep { Keysetname = Hotkey, KeyCode = code.ToString() });
+                AddGroup(ResourceStrings.Get(6494), Hotkey).KeySteps.Add(new KeyStep { Keysetname = Hotkey, KeyCode = code.ToString() });
             }
         }
 
@@ -188,7 +188,7 @@ namespace App
                 UnhookWindowsHookEx(_clickHook);
                 string x = Marshal.ReadInt32(lParam).ToString();
                 string y = Marshal.ReadInt32(lParam, 4).ToString();
-                AddGroup(ResourceStrings.Get(4806), x + ", " + y).Delays.Add(new ClickStep { InputXtox = x, InputYtoy = y });
+                AddGroup(ResourceStrings.Get(4806), x + ", " + y).ClickSteps.Add(new ClickStep { InputXtox = x, InputYtoy = y });
             }
             return next;
         }
@@ -250,7 +250,7 @@ namespace App
                 UnhookWindowsHookEx(_mouseHook);
                 if (_recorded.Count > 0)
                 {
-                    AddGroup(ResourceStrings.Get(9353), _recorded.Count.ToString()).Keys = _recorded;
+                    AddGroup(ResourceStrings.Get(9353), _recorded.Count.ToString()).RecordedInputs = _recorded;
                 }
                 _recorded = null;
             }
@@ -345,7 +345,7 @@ namespace App
         {
             if (group.MacPropoty == ResourceStrings.Get(6494))
             {
-                foreach (KeyStep step in group.MouseSteps)
+                foreach (KeyStep step in group.KeySteps)
                 {
                     if (!Proceed())
                     {
@@ -363,7 +363,7 @@ namespace App
             }
             else if (group.MacPropoty == ResourceStrings.Get(4806))
             {
-                foreach (ClickStep step in group.Delays)
+                foreach (ClickStep step in group.ClickSteps)
                 {
                     if (!Proceed())
                     {
@@ -378,7 +378,7 @@ namespace App
             }
             else if (group.MacPropoty == ResourceStrings.Get(9353))
             {
-                foreach (RecordedInput input in group.Keys)
+                foreach (RecordedInput input in group.RecordedInputs)
                 {
                     if (!Proceed())
                     {

@@ -32,7 +32,6 @@ namespace App
                         // Walk backwards so RemoveAt does not shift the indexes still to be
                         // visited; a forward loop would skip the item after each removal.
                         int n = Groups.Count - 1;
-                        int p;
                         while (n >= 0)
                         {
                             // Checked groups are dropped from the live collection, not just
@@ -42,8 +41,7 @@ namespace App
                             {
                                 // ListCount is lowered once per removed group to stay in step
                                 // with Groups.
-                                p = ListCount;
-                                ListCount = p - 1;
+                                ListCount = ListCount - 1;
                                 Groups.RemoveAt(n);
                             }
                             n--;
@@ -69,7 +67,7 @@ namespace App
                             // step array.
                             if (s.MacPropoty == ResourceStrings.Get(6494))
                             {
-                                foreach (KeyStep x in s.MouseSteps)
+                                foreach (KeyStep x in s.KeySteps)
                                 {
                                     JObject y = new JObject();
                                     y.Add(ResourceStrings.Get(6509), x.Keysetname);
@@ -81,7 +79,7 @@ namespace App
                             }
                             else if (s.MacPropoty == ResourceStrings.Get(4806))
                             {
-                                foreach (ClickStep ab in s.Delays)
+                                foreach (ClickStep ab in s.ClickSteps)
                                 {
                                     JObject ac = new JObject();
                                     ac.Add(ResourceStrings.Get(4866), ab.ClickCode);
@@ -94,7 +92,7 @@ namespace App
                             }
                             else if (s.MacPropoty == ResourceStrings.Get(9353))
                             {
-                                foreach (RecordedInput af in s.Keys)
+                                foreach (RecordedInput af in s.RecordedInputs)
                                 {
                                     JObject ag = new JObject();
                                     ag.Add(ResourceStrings.Get(9368), af.ClickState);
@@ -107,11 +105,9 @@ namespace App
                             // The step array is added even when it is empty, so every saved group
                             // carries the same set of fields.
                             t.Add(ResourceStrings.Get(4957), u);
-                            JObject em = ScriptStore.Data;
-                            p = s.Index;
                             // Each group is keyed by its new id as text, so the keys are unique
                             // within one save and Add cannot meet a duplicate.
-                            em.Add(new JProperty(p.ToString(), t));
+                            ScriptStore.Data.Add(new JProperty(s.Index.ToString(), t));
                         }
                         // Any failure while building or saving shows one message; groups already
                         // removed from the list stay removed.

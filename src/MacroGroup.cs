@@ -20,9 +20,9 @@ namespace App
         /// The three lists are public fields created empty for each group, so callers may mutate or
         /// replace them and must treat an empty list as no recorded entries.
         /// </summary>
-        public List<RecordedInput> Keys = new List<RecordedInput>();
-        public List<KeyStep> MouseSteps = new List<KeyStep>();
-        public List<ClickStep> Delays = new List<ClickStep>();
+        public List<RecordedInput> RecordedInputs = new List<RecordedInput>();
+        public List<KeyStep> KeySteps = new List<KeyStep>();
+        public List<ClickStep> ClickSteps = new List<ClickStep>();
 
         public int Index
         {
