@@ -121,16 +121,13 @@ namespace App
             }
         }
 
-        /// <summary>
-        /// Changes raise Set, while userName and ver raise Notify instead.
-        /// </summary>
         public string userId
         {
             get { return userIdValue; }
             set
             {
                 userIdValue = value;
-                Set("userId");
+                OnPropertyChanged("userId");
             }
         }
         public string userPwd
@@ -139,7 +136,7 @@ namespace App
             set
             {
                 userPwdValue = value;
-                Set("userPwd");
+                OnPropertyChanged("userPwd");
             }
         }
         public string userName
@@ -148,7 +145,7 @@ namespace App
             set
             {
                 userNameValue = value;
-                Notify("userName");
+                OnPropertyChanged("userName");
             }
         }
         /// <summary>
@@ -161,7 +158,7 @@ namespace App
             set
             {
                 DialogService.IsLogin = value;
-                Set("isLogin");
+                OnPropertyChanged("isLogin");
             }
         }
 
@@ -211,7 +208,7 @@ namespace App
             set
             {
                 verValue = value;
-                Notify("ver");
+                OnPropertyChanged("ver");
             }
         }
 
@@ -235,7 +232,7 @@ namespace App
             set
             {
                 autoHideFlag = value;
-                Set("AutoHide");
+                OnPropertyChanged("AutoHide");
             }
         }
         public bool M_Play
@@ -244,7 +241,7 @@ namespace App
             set
             {
                 mPlayFlag = value;
-                Set("M_Play");
+                OnPropertyChanged("M_Play");
             }
         }
         public bool M_Pause
@@ -253,7 +250,7 @@ namespace App
             set
             {
                 mPauseFlag = value;
-                Set("M_Pause");
+                OnPropertyChanged("M_Pause");
             }
         }
         public bool TextInput
@@ -262,7 +259,7 @@ namespace App
             set
             {
                 textInputFlag = value;
-                Set("TextInput");
+                OnPropertyChanged("TextInput");
             }
         }
 

@@ -34,7 +34,7 @@ namespace App
             {
                 this.index = value;
                 // The name string must match the property name exactly for bound views to refresh.
-                this.NotifyPropertyChanged("Index");
+                this.OnPropertyChanged("Index");
             }
         }
 
@@ -47,7 +47,7 @@ namespace App
             set
             {
                 this.isChecked = value;
-                this.NotifyPropertyChanged("Checked");
+                this.OnPropertyChanged("Checked");
             }
         }
 

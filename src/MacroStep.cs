@@ -4,7 +4,7 @@ namespace App
 {
     /// <summary>
     /// One recorded step of a macro. Only Index, Checked and LoopCommand raise change notifications
-    /// through NotifyPropertyChanged, so bound views refresh only for those three; every other
+    /// through OnPropertyChanged, so bound views refresh only for those three; every other
     /// property changes silently.
     /// </summary>
     public sealed class MacroStep : IClipboardHost
@@ -77,7 +77,7 @@ namespace App
                 this.index = value;
                 // The name passed here must match the property name exactly, or bindings on Index
                 // will not refresh.
-                this.NotifyPropertyChanged("Index");
+                this.OnPropertyChanged("Index");
             }
         }
 
@@ -121,7 +121,7 @@ namespace App
             {
                 this.isChecked = value;
                 // Raised on every set, even when the value is unchanged.
-                this.NotifyPropertyChanged("Checked");
+                this.OnPropertyChanged("Checked");
             }
         }
 
@@ -134,7 +134,7 @@ namespace App
             set
             {
                 this.loopCommand = value;
-                this.NotifyPropertyChanged("LoopCommand");
+                this.OnPropertyChanged("LoopCommand");
             }
         }
 

@@ -167,7 +167,7 @@ namespace App
                 // This is the only setter that also raises a property-changed notification, under
                 // the same key it sends through SettingsNotifier. Bindings that depend on that
                 // notification stop updating if it is removed.
-                this.RaisePropertyChanged(ResourceStrings.Get(1418));
+                this.OnPropertyChanged(ResourceStrings.Get(1418));
             }
         }
 
