@@ -52,62 +52,62 @@ namespace App
                         ScriptStore.Data = new JObject();
                         for (int r = 0; r < Groups.Count; r++)
                         {
-                            MacroGroup s = Groups[r];
+                            MacroGroup group = Groups[r];
                             // Ids are renumbered from 1 in list order, so they stay contiguous
                             // after removals; three kept groups get ids 1, 2 and 3 whatever they
                             // were before.
-                            s.Index = r + 1;
-                            JObject t = new JObject();
-                            t.Add(ResourceStrings.Get(4821), s.Index);
-                            t.Add(ResourceStrings.Get(4832), s.MacPropoty);
-                            t.Add(ResourceStrings.Get(4851), s.MacName);
-                            JArray u = new JArray();
-                            // Only one step list is written per group, chosen by Type; a group
-                            // whose Type matches none of the three branches is saved with an empty
-                            // step array.
-                            if (s.MacPropoty == ResourceStrings.Get(6494))
+                            group.Index = r + 1;
+                            JObject groupData = new JObject();
+                            groupData.Add(ResourceStrings.Get(4821), group.Index);
+                            groupData.Add(ResourceStrings.Get(4832), group.MacPropoty);
+                            groupData.Add(ResourceStrings.Get(4851), group.MacName);
+                            JArray steps = new JArray();
+                            // Only one step list is written per group, chosen by MacPropoty; a group
+                            // whose MacPropoty matches none of the three branches is saved with an
+                            // empty step array.
+                            if (group.MacPropoty == ResourceStrings.Get(6494))
                             {
-                                foreach (KeyStep x in s.KeySteps)
+                                foreach (KeyStep keyStep in group.KeySteps)
                                 {
-                                    JObject y = new JObject();
-                                    y.Add(ResourceStrings.Get(6509), x.Keysetname);
-                                    y.Add(ResourceStrings.Get(6530), x.KeyPress);
-                                    y.Add(ResourceStrings.Get(6547), x.DelayTimeSet);
-                                    y.Add(ResourceStrings.Get(6572), x.KeyCode);
-                                    u.Add(y);
+                                    JObject keyData = new JObject();
+                                    keyData.Add(ResourceStrings.Get(6509), keyStep.Keysetname);
+                                    keyData.Add(ResourceStrings.Get(6530), keyStep.KeyPress);
+                                    keyData.Add(ResourceStrings.Get(6547), keyStep.DelayTimeSet);
+                                    keyData.Add(ResourceStrings.Get(6572), keyStep.KeyCode);
+                                    steps.Add(keyData);
                                 }
                             }
-                            else if (s.MacPropoty == ResourceStrings.Get(4806))
+                            else if (group.MacPropoty == ResourceStrings.Get(4806))
                             {
-                                foreach (ClickStep ab in s.ClickSteps)
+                                foreach (ClickStep clickStep in group.ClickSteps)
                                 {
-                                    JObject ac = new JObject();
-                                    ac.Add(ResourceStrings.Get(4866), ab.ClickCode);
-                                    ac.Add(ResourceStrings.Get(4885), ab.Keyname);
-                                    ac.Add(ResourceStrings.Get(4904), ab.InputXtox);
-                                    ac.Add(ResourceStrings.Get(4923), ab.InputYtoy);
-                                    ac.Add(ResourceStrings.Get(4942), ab.OrderIdxs);
-                                    u.Add(ac);
+                                    JObject clickData = new JObject();
+                                    clickData.Add(ResourceStrings.Get(4866), clickStep.ClickCode);
+                                    clickData.Add(ResourceStrings.Get(4885), clickStep.Keyname);
+                                    clickData.Add(ResourceStrings.Get(4904), clickStep.InputXtox);
+                                    clickData.Add(ResourceStrings.Get(4923), clickStep.InputYtoy);
+                                    clickData.Add(ResourceStrings.Get(4942), clickStep.OrderIdxs);
+                                    steps.Add(clickData);
                                 }
                             }
-                            else if (s.MacPropoty == ResourceStrings.Get(9353))
+                            else if (group.MacPropoty == ResourceStrings.Get(9353))
                             {
-                                foreach (RecordedInput af in s.RecordedInputs)
+                                foreach (RecordedInput input in group.RecordedInputs)
                                 {
-                                    JObject ag = new JObject();
-                                    ag.Add(ResourceStrings.Get(9368), af.ClickState);
-                                    ag.Add(ResourceStrings.Get(9399), af.RecordKeyboardPress);
-                                    ag.Add(ResourceStrings.Get(9430), af.RecordXLocation);
-                                    ag.Add(ResourceStrings.Get(9451), af.RecordYLocation);
-                                    u.Add(ag);
+                                    JObject inputData = new JObject();
+                                    inputData.Add(ResourceStrings.Get(9368), input.ClickState);
+                                    inputData.Add(ResourceStrings.Get(9399), input.RecordKeyboardPress);
+                                    inputData.Add(ResourceStrings.Get(9430), input.RecordXLocation);
+                                    inputData.Add(ResourceStrings.Get(9451), input.RecordYLocation);
+                                    steps.Add(inputData);
                                 }
                             }
                             // The step array is added even when it is empty, so every saved group
                             // carries the same set of fields.
-                            t.Add(ResourceStrings.Get(4957), u);
+                            groupData.Add(ResourceStrings.Get(4957), steps);
                             // Each group is keyed by its new id as text, so the keys are unique
                             // within one save and Add cannot meet a duplicate.
-                            ScriptStore.Data.Add(new JProperty(s.Index.ToString(), t));
+                            ScriptStore.Data.Add(new JProperty(group.Index.ToString(), groupData));
                         }
                         // Any failure while building or saving shows one message; groups already
                         // removed from the list stay removed.
